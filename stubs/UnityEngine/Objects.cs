@@ -195,7 +195,8 @@ namespace UnityEngine
 
 		public T GetComponentInParent<T>()
 		{
-			return Engine.objects.Where(o => transform.IsChildOf(o.transform)).SelectMany(o => o.components).OfType<T>().FirstOrDefault();
+			T found = GetComponent<T>();
+			return found != null || transform.parent == null ? found : transform.parent.gameObject.GetComponentInParent<T>();
 		}
 
 		public T[] GetComponentsInChildren<T>()
