@@ -39,8 +39,7 @@ public class deadItemSpawner : MonoBehaviour
 			}
 			if (i==1)
 			{
-				GameObject temp=(GameObject)Instantiate(spawnObjs[i]);
-				temp.transform.position=vp_LocalPlayer.Position;
+				Instantiate(spawnObjs[i]).transform.position=vp_LocalPlayer.Position;
 				vp_LocalPlayer.Camera.gameObject.GetComponentInParent<vp_FPPlayerEventHandler>().HUDText.Send("Picked up some Ammo!");
 			}
 		}
