@@ -19,9 +19,8 @@ public class hudTextHelper : MonoBehaviour
 	
 	public void ShowDamageOnHud(float damage)
 	{
-		int tempValue=UnityEngine.Random.Range(17,230);
-		float tempExp=tempValue*damage;
-		WorldVariableTracker.GetWorldVariable ("Experience Points").SetIntValueIfAllowed (WorldVariableTracker.GetWorldVariable ("Experience Points").CurrentIntValue + Mathf.RoundToInt(tempExp));
-		hudTextObj.GetComponent<HUDText>().Add ("+" + tempExp + " $",new Color(0.2f,1,0,1),1);
+		float experience=UnityEngine.Random.Range(17,230)*damage;
+		WorldVariableTracker.GetWorldVariable ("Experience Points").SetIntValueIfAllowed (WorldVariableTracker.GetWorldVariable ("Experience Points").CurrentIntValue + Mathf.RoundToInt(experience));
+		hudTextObj.GetComponent<HUDText>().Add ("+" + experience + " $",new Color(0.2f,1,0,1),1);
 	}
 }
