@@ -96,8 +96,7 @@ public class startTurretAttackButton : MonoBehaviour
 	void Update()
 	{
 		turretTime-=Time.deltaTime;
-		int tempTime=(int)turretTime;
-		turretTimeLabel.text=tempTime.ToString();
+		turretTimeLabel.text=((int)turretTime).ToString();
 		if (turretTime<0)
 		{
 			turretTime=0;
