@@ -1,4 +1,4 @@
-// One test a job of ../shared/JOBS.md, through the game's scripts in the scenes that the example builds, and the rules they rest on.
+// One test a job of the game, through its scripts in the scenes that the example builds, and the rules they rest on.
 using System;
 using System.Text.RegularExpressions;
 using DarkTonic.CoreGameKit;
